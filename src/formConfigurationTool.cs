@@ -141,6 +141,7 @@ namespace BRAMEDOR
             }
 
             dgv.SelectionChanged += Dgv_SelectionChanged;
+            comboBoxBaudarates.SelectedIndexChanged += ComboBoxBaudarates_SelectedIndexChanged;
 
         }
 
@@ -353,6 +354,18 @@ namespace BRAMEDOR
             }
             catch (Exception ex)
             {
+            }
+        }
+
+        private void ComboBoxBaudarates_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if ((string)comboBoxBaudarates.SelectedItem != labelSerialSpeedRead.Text)
+            {
+                this.paramsEdited.Add(WritableParams.BAUDRATE);
+            }
+            else
+            {
+                this.paramsEdited.Remove(WritableParams.BAUDRATE);
             }
         }
 
@@ -581,11 +594,11 @@ namespace BRAMEDOR
                 }
                 if (this.cbbParity.SelectedIndex == 1)
                 {
-                    ParametersRTU.parity = System.IO.Ports.Parity.Odd;
+                    ParametersRTU.parity = System.IO.Ports.Parity.Even;
                 }
                 if (this.cbbParity.SelectedIndex == 2)
                 {
-                    ParametersRTU.parity = System.IO.Ports.Parity.Even;
+                    ParametersRTU.parity = System.IO.Ports.Parity.Odd;
                 }
 
                 for (int i = 0; i < checkedListBoxBaudrates.Items.Count; i++)
