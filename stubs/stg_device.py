@@ -46,6 +46,7 @@ def answer(table, frame, baudrate):
     if len(frame) < 8 or crc16(frame[:-2]) != frame[-2:] or frame[0] != table[0] or baudrate != BAUDRATES[table[1]]:
         return None
     function, address, count = struct.unpack('>BHH', frame[1:6])
+    error = 2
     if function == 3:
         addresses = range(address, address + count)
         values = [table.get(a) for a in addresses]
@@ -57,10 +58,9 @@ def answer(table, frame, baudrate):
         if pdu:
             table.update(zip(addresses, values))
     else:
-        print('function %d refused' % function, flush=True)
-        return frame[:1] + bytes([function | 0x80, 1]) + crc16(frame[:1] + bytes([function | 0x80, 1]))
+        values, pdu, error = [], None, 1
     print('function %d address %d: %s%s' % (function, address, list(values), '' if pdu else ' refused'), flush=True)
-    reply = frame[:1] + (pdu or bytes([function | 0x80, 2]))
+    reply = frame[:1] + (pdu or bytes([function | 0x80, error]))
     return reply + crc16(reply)
 
 

@@ -53,14 +53,9 @@ namespace BRAMEDOR.Tests
             using (var device = new Device("/dev/ttyUSB7"))
             using (var session = new Session())
             {
-                session.Check("checkedListBoxCOMPort", device.Port);
-                session.Check("checkedListBoxSlaveID", 1);
-                session.Check("checkedListBoxBaudrates", "9600");
-                Assert.Single(session.Scan());
+                session.Find(device);
                 device.Signal("STOP");
-                DataGridView dgv = session.Get<DataGridView>("dgv");
-                dgv.CurrentCell = dgv.Rows[0].Cells[0];
-                dgv.Rows[0].Selected = true;
+                session.SelectRow();
                 Assert.Equal(Color.FromArgb(220, 0, 0), Led(session));
                 Assert.False(session.Get<Panel>("panelDataParametersRead").Visible);
                 session.WaitFor(() => false, 1);

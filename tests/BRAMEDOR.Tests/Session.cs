@@ -94,16 +94,28 @@ namespace BRAMEDOR.Tests
                 .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToArray()).ToArray();
         }
 
-        /// <summary>Scans the device's port at its ID and speed, then selects its row as the user does.</summary>
-        public void Connect(Device device)
+        /// <summary>Scans the device's port at its ID and speed: it is found once.</summary>
+        public void Find(Device device)
         {
             Check("checkedListBoxCOMPort", device.Port);
             Check("checkedListBoxSlaveID", device.Id);
             Check("checkedListBoxBaudrates", device.Baudrate.ToString());
             Assert.Single(Scan());
+        }
+
+        /// <summary>Selects the first row as the user does, by its header: the window connects to it.</summary>
+        public void SelectRow()
+        {
             DataGridView dgv = Get<DataGridView>("dgv");
             dgv.CurrentCell = dgv.Rows[0].Cells[0];
             dgv.Rows[0].Selected = true;
+        }
+
+        /// <summary>Finds the device, selects its row and waits for its readings.</summary>
+        public void Connect(Device device)
+        {
+            Find(device);
+            SelectRow();
             Assert.True(WaitFor(() => Text("labelCustomRegisterRead") != "" && Get<Control>("panelDataParametersWrite").Visible), "no readings");
         }
 
