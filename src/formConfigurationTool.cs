@@ -434,7 +434,7 @@ namespace BRAMEDOR
                 int selectedStartAddress;
                 if (isDiscovering) { this.BtnStartDiscClick(null, null); }
                 this.Disconnect();
-                DataGridViewCellCollection cells = dgv.Rows[(int)deviceIndexSelected].Cells;
+                DataGridViewCellCollection cells = dgv.SelectedRows[0].Cells;
                 var i = 0;
                 string port = "";
                 int sa = 0;
@@ -791,8 +791,8 @@ namespace BRAMEDOR
                 this.customRegisterName.Text = STGConstants.customRegistersAvailable.First(x => x.StartAddress == selectedStartAddress).Name;
                 var regToAdd = STGConstants.customRegistersAvailable.Where(x => x.StartAddress == selectedStartAddress).First();
                 mdbFnct.setCustomRegister(regToAdd);
-                this.numericUpDownCustomParam.Enabled = regToAdd.AccessType == DataAccessType.ReadAndWrite;
-                this.buttonSaveCustomParams.Enabled = regToAdd.AccessType == DataAccessType.ReadAndWrite;
+                this.numericUpDownCustomParam.Enabled = this.IsSettingsUnlocked && regToAdd.AccessType == DataAccessType.ReadAndWrite;
+                this.buttonSaveCustomParams.Enabled = this.IsSettingsUnlocked && regToAdd.AccessType == DataAccessType.ReadAndWrite;
                 isInitialParamsShow = true;
             }
 

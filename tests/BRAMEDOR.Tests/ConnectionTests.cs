@@ -15,15 +15,22 @@ namespace BRAMEDOR.Tests
         [Fact]
         public void ConnectShowsSettingsReadingsThresholdsAndStates()
         {
-            using (var device = new Device("/dev/ttyUSB2", 3))
+            using (var first = new Device("/dev/ttyUSB2", 3))
+            using (var second = new Device("/dev/ttyUSB12", 4, 19200))
             using (var session = new Session())
             {
-                session.Connect(device);
+                session.Check("checkedListBoxCOMPort", first.Port, second.Port);
+                session.Check("checkedListBoxSlaveID", first.Id, second.Id);
+                session.Check("checkedListBoxBaudrates", "9600", "19200");
+                string[][] rows = session.Scan();
+                Assert.Equal(2, rows.Length);
+                session.SelectRow(1);
+                Assert.True(session.WaitFor(() => session.Text("labelCustomRegisterRead") != "" && session.Get<Control>("panelDataParametersWrite").Visible), "no readings");
                 Assert.Equal(Color.FromArgb(0, 200, 0), Led(session));
                 var labels = new[] { "labelModbusSlaveIDRead", "labelSerialSpeedRead", "labelGasInThePipeRead", "labelSTGTempRead", "labelSTGPressRead",
                     "labelPercentGasWarningRead", "labelPercentGasAlarmRead", "labelmBarPressureAlarmRead", "labelCustomRegisterRead",
                     "labelReleAlarmEnabledRead", "labelGasAlarmDetectedRead", "labelPressureAlarmDetectedRead" };
-                Assert.Equal(new[] { "3", "9600", "2.5", "21.5", "1013.25", "10", "20", "1200", "1.5", "Enabled", "Alarm", "Alarm" }, labels.Select(session.Text));
+                Assert.Equal(new[] { rows[1][1], rows[1][2], "2.5", "21.5", "1013.25", "10", "20", "1200", "1.5", "Enabled", "Alarm", "Alarm" }, labels.Select(session.Text));
             }
         }
 

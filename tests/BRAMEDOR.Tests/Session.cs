@@ -103,12 +103,12 @@ namespace BRAMEDOR.Tests
             Assert.Single(Scan());
         }
 
-        /// <summary>Selects the first row as the user does, by its header: the window connects to it.</summary>
-        public void SelectRow()
+        /// <summary>Selects a row as the user does, by its header; under Mono the current cell stays on the first row. The window connects to it.</summary>
+        public void SelectRow(int row = 0)
         {
             DataGridView dgv = Get<DataGridView>("dgv");
             dgv.CurrentCell = dgv.Rows[0].Cells[0];
-            dgv.Rows[0].Selected = true;
+            dgv.Rows[row].Selected = true;
         }
 
         /// <summary>Finds the device, selects its row and waits for its readings.</summary>

@@ -69,10 +69,12 @@ namespace BRAMEDOR.Tests
                 session.Connect(device);
                 ComboBox registers = session.Get<ComboBox>("comboBoxCustomRegisters");
                 NumericUpDown value = session.Get<NumericUpDown>("numericUpDownCustomParam");
+                Button save = session.Get<Button>("buttonSaveCustomParams");
+                Assert.False(value.Enabled || save.Enabled);
                 session.Answer("wrong");
                 session.Click("buttonUnlockCustomParams");
                 Assert.Equal(new[] { "Restricted access", "Password error" }, session.Boxes);
-                Assert.False(registers.Enabled);
+                Assert.False(registers.Enabled || value.Enabled || save.Enabled);
 
                 session.Answer(STGConstants.PWD);
                 session.Click("buttonUnlockCustomParams");
@@ -92,8 +94,7 @@ namespace BRAMEDOR.Tests
                 registers.SelectedIndex = 2;
                 Assert.Equal("Firmware version", session.Text("customRegisterName"));
                 Assert.True(session.WaitFor(() => session.Text("labelCustomRegisterRead") == "14"));
-                Assert.False(value.Enabled);
-                Assert.False(session.Get<Button>("buttonSaveCustomParams").Enabled);
+                Assert.False(value.Enabled || save.Enabled);
             }
         }
     }
