@@ -25,7 +25,7 @@ namespace BRAMEDOR.Tests
                 string[][] rows = session.Scan();
                 Assert.Equal(2, rows.Length);
                 session.SelectRow(1);
-                Assert.True(session.WaitFor(() => session.Text("labelCustomRegisterRead") != "" && session.Get<Control>("panelDataParametersWrite").Visible), "no readings");
+                session.WaitForReadings();
                 Assert.Equal(Color.FromArgb(0, 200, 0), Led(session));
                 var labels = new[] { "labelModbusSlaveIDRead", "labelSerialSpeedRead", "labelGasInThePipeRead", "labelSTGTempRead", "labelSTGPressRead",
                     "labelPercentGasWarningRead", "labelPercentGasAlarmRead", "labelmBarPressureAlarmRead", "labelCustomRegisterRead",

@@ -116,6 +116,11 @@ namespace BRAMEDOR.Tests
         {
             Find(device);
             SelectRow();
+            WaitForReadings();
+        }
+
+        public void WaitForReadings()
+        {
             Assert.True(WaitFor(() => Text("labelCustomRegisterRead") != "" && Get<Control>("panelDataParametersWrite").Visible), "no readings");
         }
 
