@@ -296,10 +296,10 @@ namespace BRAMEDOR
                     if (isParamSet)
                     {
                         this.paramsEdited.Remove(WritableParams.CUSTOM_PARAMS);
-                        mdbFnct.startPollingRead();
                     }
                 }
             }
+            mdbFnct.startPollingRead();
         }
 
         private void ButtonSaveDataParams_Click(object sender, EventArgs e)
@@ -829,7 +829,7 @@ namespace BRAMEDOR
                 else
                 {
                     this.IsSettingsUnlocked = false;
-                    ShowBox(MessageBoxIcon.Error, "You have entered an invalid password", "Password error");
+                    MessageBox.Show("You have entered an invalid password", "Password error", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                 }
             }
         }

@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -71,14 +72,20 @@ namespace BRAMEDOR.Tests
                 NumericUpDown value = session.Get<NumericUpDown>("numericUpDownCustomParam");
                 Button save = session.Get<Button>("buttonSaveCustomParams");
                 Assert.False(value.Enabled || save.Enabled);
-                session.Answer("wrong");
+                session.Answer("wrong", "Cancel");
                 session.Click("buttonUnlockCustomParams");
                 Assert.Equal(new[] { "Restricted access", "Password error" }, session.Boxes);
                 Assert.False(registers.Enabled || value.Enabled || save.Enabled);
+                Assert.True(session.Get<Panel>("panelDataParametersRead").Visible, "the password error disconnected");
 
-                session.Answer(STGConstants.PWD);
+                session.Answer(ConfigurationManager.AppSettings["PWD"]);
                 session.Click("buttonUnlockCustomParams");
                 Assert.True(registers.Enabled);
+
+                session.Get<NumericUpDown>("numericUpDownGasWarningPercentage").Value = 12.5m;
+                session.Click("buttonSaveCustomParams");
+                int requests = device.Requests.Length;
+                Assert.True(session.WaitFor(() => device.Requests.Length > requests + 3), "polling did not go on");
 
                 value.Value = 2.25m;
                 session.Click("buttonSaveCustomParams");

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Configuration;
 
 namespace BRAMEDOR
 {
@@ -29,7 +30,8 @@ namespace BRAMEDOR
         public const int ID_MAX = 247;
 
         public const string NOT_AVAILABLE_FIELD = "N/A";
-        public const string PWD = "STG1234";
+        //Password of the custom registers: the setting PWD in the program's .config file
+        public static readonly string PWD = ConfigurationManager.AppSettings["PWD"];
 
         public static readonly string[] baudratesAvailable = { "9600", "19200", "38400", "57600", "115200" };
 
